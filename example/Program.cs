@@ -58,8 +58,10 @@ Console.WriteLine($"IsMachineCodeValid: {isValid}");
 var result = DefaultableBoolean.Default;
 control.CreateDeactivationRecord("record-1", ref result);
 Console.WriteLine($"CreateDeactivationRecord: {result}");
+result = DefaultableBoolean.Default;
 control.IsDeactivationRecordPresent("record-1", ref result);
 Console.WriteLine($"IsDeactivationRecordPresent: {result}");
+result = DefaultableBoolean.Default;
 control.DeleteDeactivationRecord("record-1", ref result);
 Console.WriteLine($"DeleteDeactivationRecord: {result}");
 
